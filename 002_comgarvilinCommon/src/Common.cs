@@ -1,0 +1,17 @@
+using com.garvilin.Common.Resource;
+using System.Reflection;
+
+namespace com.garvilin.Common {
+    public class Common {
+        static public string ResourceRoot= "com.garvilin.Common.Properties.Resources";
+
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public static void Init(){
+            // Registers this library's own resources. Calling again adds a duplicate loader, and
+            // loaders added later take priority.
+            com.garvilin.Common.Resource.ResourceManager.Instance.AddLoader( new com.garvilin.Common.Resource.ResourceLoaderNET( ResourceRoot,typeof( com.garvilin.Common.Resource.ResourceManager).GetTypeInfo().Assembly));
+        }
+    }
+}
