@@ -31,6 +31,14 @@ namespace Tests {
             Assert.Null(EncodeDetector.Detect(new byte[0], 0));
         }
 
+        [Fact]
+        public void ShiftJisDetectedAfterInit() {
+            com.garvilin.Common.Common.Init();
+            // "テスト" in Shift_JIS
+            Encoding encoding = Detect(0x83, 0x65, 0x83, 0x58, 0x83, 0x67);
+            Assert.Equal("shift_jis", encoding.WebName);
+        }
+
         static Encoding Detect(params byte[] bytes) {
             return EncodeDetector.Detect(bytes, bytes.Length);
         }

@@ -1,5 +1,6 @@
 using com.garvilin.Common.Resource;
 using System.Reflection;
+using System.Text;
 
 namespace com.garvilin.Common {
     public class Common {
@@ -9,6 +10,8 @@ namespace com.garvilin.Common {
         /// 初期化
         /// </summary>
         public static void Init(){
+            // Shift_JIS, which EncodeDetector returns, needs the code page encodings on .NET.
+            Encoding.RegisterProvider( CodePagesEncodingProvider.Instance);
             // Registers this library's own resources. Calling again adds a duplicate loader, and
             // loaders added later take priority.
             com.garvilin.Common.Resource.ResourceManager.Instance.AddLoader( new com.garvilin.Common.Resource.ResourceLoaderNET( ResourceRoot,typeof( com.garvilin.Common.Resource.ResourceManager).GetTypeInfo().Assembly));

@@ -53,6 +53,7 @@ abstract public class LogWriter {
     /// 例外オブジェクトのスタック情報をログ出力する
     /// </summary>
     public void StackTrace( Exception e) {
+        Out( "exception ["+e.Message+"] stack["+e.StackTrace+"]",LogLevel.levelError);
     }
 }
 }

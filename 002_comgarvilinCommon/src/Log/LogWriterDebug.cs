@@ -13,7 +13,7 @@ public class LogWriterDebug : LogWriter {
         }
         try {
             DateTime	now= DateTime.Now;
-            // Serialises message building per writer instance across threads.
+            // Serialises building and writing each line per writer instance across threads.
             lock( this) {
                 // The timestamp is yyyyMMddHHmmss in local time, followed by the current task
                 // scheduler's id in brackets.
@@ -22,7 +22,7 @@ public class LogWriterDebug : LogWriter {
                     now.Hour,now.Minute,now.Second,
                     TaskScheduler.Current.Id,
                     message);
-
+                Console.WriteLine( outstring);
             }
         }catch( IOException){
         }
