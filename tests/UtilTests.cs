@@ -18,6 +18,7 @@ namespace Tests {
             config.SetString("S", "string", "text");
             config.SetPassword("S", "password", "秘密");
             config.SetArray("S", "array", new[] { "a,b", "c" });
+            config.SetArray("S", "paths", new[] { @"C:\dir\", "D:" });
 
             Assert.Equal(-42, config.GetInt("S", "int"));
             Assert.True(config.GetBool("S", "bool"));
@@ -26,6 +27,7 @@ namespace Tests {
             Assert.Equal("秘密", config.GetPassword("S", "password"));
             Assert.NotEqual("秘密", config.GetString("S", "password"));
             Assert.Equal(new[] { "a,b", "c" }, config.GetArray("S", "array"));
+            Assert.Equal(new[] { @"C:\dir\", "D:" }, config.GetArray("S", "paths"));
         }
 
         [Fact]

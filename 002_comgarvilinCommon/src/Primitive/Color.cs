@@ -7,10 +7,10 @@ namespace  com.garvilin.Common.Primitive {
 /// </summary>
 public class Color {
     /// <summary>
-    /// Takes the first six adjacent letters or digits anywhere in the text, so "#FF8000" also
+    /// Takes the first six adjacent hex digits anywhere in the text, so "#FF8000" also
     /// matches and the '#' is skipped.
     /// </summary>
-    static Regex	_re= new Regex(@"(?<R>[0-9A-Za-z][0-9A-Za-z])(?<G>[0-9A-Za-z][0-9A-Za-z])(?<B>[0-9A-Za-z][0-9A-Za-z])");
+    static Regex	_re= new Regex(@"(?<R>[0-9A-Fa-f][0-9A-Fa-f])(?<G>[0-9A-Fa-f][0-9A-Fa-f])(?<B>[0-9A-Fa-f][0-9A-Fa-f])");
 
     public byte R {
         get;

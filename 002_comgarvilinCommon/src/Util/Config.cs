@@ -90,9 +90,9 @@ public class Config {
     /// 文字列配列をセットする
     /// </summary>
     public void SetArray( string section,string name,IEnumerable<string> value){
-        // Each comma inside an element becomes "\," so GetArray splits only on bare commas.
-        // Example: "a,b" and "c" are stored as "a\,b,c".
-        SetString( section,name,string.Join(",",value.Select( x => x.Replace( ",","\\,"))));
+        // Each backslash inside an element becomes "\\" and each comma "\," so GetArray splits only
+        // on bare commas. Example: "a,b" and "c\" are stored as "a\,b,c\\".
+        SetString( section,name,string.Join(",",value.Select( x => x.Replace( "\\","\\\\").Replace( ",","\\,"))));
     }
         
         /// <summary>
@@ -187,14 +187,14 @@ public class Config {
         /// <param name="section">セクション名</param>
         /// <param name="name">サフィックスなしのkey名</param>
         public IEnumerable<string> GetArray( string section,string name){
-            // Matches runs of "\," pairs or non-comma characters, so escaped commas stay inside
-            // one element. Example: "a\,b,c" gives "a,b" and "c".
-            var r= new Regex(@"((\\,)|[^,])+");
+            // Matches runs of "\\" or "\," pairs or non-comma characters, so escaped commas stay
+            // inside one element. Example: "a\,b,c\\" gives "a,b" and "c\".
+            var r= new Regex(@"((\\[\\,])|[^,])+");
             MatchCollection	matches= r.Matches( GetString( section,name));
             // Empty elements vanish: a stored ",x" returns only "x", and a missing key returns no
             // elements.
             return matches.Cast<Match>().Where(s => s.Value != string.Empty)
-            .Select(x => x.Value.Replace( @"\,",","));
+            .Select(x => Regex.Replace( x.Value,@"\\([\\,])","$1"));
         }
     
         /// <summary>
