@@ -14,7 +14,7 @@ namespace com.garvilin.Common {
             Encoding.RegisterProvider( CodePagesEncodingProvider.Instance);
             // Registers this library's own resources. Calling again adds a duplicate loader, and
             // loaders added later take priority.
-            com.garvilin.Common.Resource.ResourceManager.Instance.AddLoader( new com.garvilin.Common.Resource.ResourceLoaderNET( ResourceRoot,typeof( com.garvilin.Common.Resource.ResourceManager).GetTypeInfo().Assembly));
+            ResourceManager.Instance.AddLoader( new ResourceLoaderNET( ResourceRoot,typeof( ResourceManager).GetTypeInfo().Assembly));
         }
     }
 }

@@ -13,11 +13,11 @@ namespace com.garvilin.Common.IO {
             }
             // Only the first byte of a byte order mark is checked.
             int	magic= text[0];
-            if((byte)magic == 0xff){
+            if(magic == 0xff){
                 return Encoding.Unicode;
-            }else if((byte)magic == 0xfe){
+            }else if(magic == 0xfe){
                 return Encoding.BigEndianUnicode;
-            }else if((byte)magic == 0xef){
+            }else if(magic == 0xef){
                 return Encoding.UTF8;
             }
             for (int i = 0; i < length; ++i) {

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Xml.Linq;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
@@ -177,7 +176,7 @@ public class Config {
             }
             // Throws FormatException if the stored text is not Base64, such as a value written
             // with SetString.
-            byte[]	b= (byte[])Convert.FromBase64String( _item[section][name]);
+            byte[]	b= Convert.FromBase64String( _item[section][name]);
             return Encoding.UTF8.GetString( b,0,b.Length);
         }
     

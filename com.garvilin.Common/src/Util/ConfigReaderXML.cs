@@ -21,7 +21,7 @@ namespace com.garvilin.Common.Util
                 foreach( XElement item in items){
                     // A repeated name overwrites through SetString, so the last item wins. A
                     // missing Name attribute throws.
-                    config.SetString( e.Attribute("Name").Value.ToString(),item.Attribute("Name").Value.ToString(),item.Value.ToString());
+                    config.SetString( e.Attribute("Name").Value,item.Attribute("Name").Value,item.Value);
                 }
             }
         }

@@ -81,8 +81,6 @@ namespace com.garvilin.WeatherTyping {
         }
       }
 
-      string[] resNL = Assembly.GetExecutingAssembly().GetManifestResourceNames();
-
       foreach(KeyValuePair<string, string> resFile in _resFiles) {
         string path = Path.Combine(PathManager.GetWritePath(), ResourceManager.Instance.GetString(resFile.Key), resFile.Value);
         File file = new File(path);
