@@ -5,7 +5,7 @@ namespace com.garvilin.Common.IO {
 public class CRC
 {
     private readonly static int CRCPOLY=0x8408;
-    private int r_i;
+    private int crc;
     private int[] crctable=new int[256];
 
     //テーブルの作成
@@ -29,7 +29,7 @@ public class CRC
             }
             crctable[i]=r;
         }
-        r_i = 0xffff;
+        crc = 0xffff;
     }
 
     //データからCRCを計算
@@ -38,14 +38,14 @@ public class CRC
         for(int i=0;i<size;i++)
         {
             // size must not exceed buf.Length, and bytes are always taken from index 0.
-            r_i = (r_i >> 8) ^ crctable[(r_i & 0x00ff) ^ (buf[i] & 0x00ff)];
+            crc = (crc >> 8) ^ crctable[(crc & 0x00ff) ^ (buf[i] & 0x00ff)];
         }
     }
 
     //最後にCRCを取る。
     public int  getCRC()
     {
-        return (r_i ^ 0xffff);
+        return (crc ^ 0xffff);
     }
 }
 }

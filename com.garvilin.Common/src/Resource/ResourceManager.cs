@@ -30,8 +30,8 @@ namespace com.garvilin.Common.Resource {
         /// </summary>
         public void SetLanguage( CultureInfo culture)
         {
-            foreach( var loadr in _loaders){
-                loadr.SetLanguage( culture);
+            foreach( var loader in _loaders){
+                loader.SetLanguage( culture);
             }
         }
         /// <summary>
@@ -48,9 +48,9 @@ namespace com.garvilin.Common.Resource {
         /// </summary>
         public string GetString( string key,CultureInfo culture=null)
         {
-            foreach( var loadr in _loaders){
+            foreach( var loader in _loaders){
                 try{
-                    string str= loadr.GetString( key, culture);
+                    string str= loader.GetString( key, culture);
                     // A null result or an exception moves on to the next loader.
                     if(str == null) {
                         continue;

@@ -67,16 +67,16 @@ namespace com.garvilin.WeatherTyping {
 
       bool copied = false;
       foreach(KeyValuePair<string, string> copyFile in _copyFiles) {
-        string path1 = Path.Combine(PathManager.GetReadPath(), copyFile.Value);
-        string path2 = Path.Combine(PathManager.GetWritePath(), ResourceManager.Instance.GetString(copyFile.Key), copyFile.Value);
+        string srcPath = Path.Combine(PathManager.GetReadPath(), copyFile.Value);
+        string dstPath = Path.Combine(PathManager.GetWritePath(), ResourceManager.Instance.GetString(copyFile.Key), copyFile.Value);
 
-        File srcfile = new File(path1);
-        File dstfile = new File(path2);
+        File srcfile = new File(srcPath);
+        File dstfile = new File(dstPath);
 
         // A plugin is copied when it is missing or the bundled one is newer; copied records that
         // at least one plugin changed.
         if (!dstfile.IsExist() || srcfile.UpdateTime() > dstfile.UpdateTime()) {
-          srcfile.Copy(path2);
+          srcfile.Copy(dstPath);
           copied = true;
         }
       }
